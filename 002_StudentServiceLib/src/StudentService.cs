@@ -1,3 +1,4 @@
+using System.Collections.Concurrent;
 using System.ServiceModel;
 
 namespace StudentServiceLib
@@ -7,8 +8,20 @@ namespace StudentServiceLib
     /// </summary>
     public class StudentService : IStudentService
     {
+        // Saved students by name, for the life of the server; each call gets a new instance.
+        private static readonly ConcurrentDictionary<string, Student> saved = new ConcurrentDictionary<string, Student>();
+
         public Student GetStudent(string name)
         {
+            Student found;
+            if (name != null && saved.TryGetValue(name, out found))
+            {
+                Student s = new Student();
+                s.Name = found.Name;
+                s.Department = found.Department;
+                s.Year = found.Year;
+                return s;
+            }
             // Matching is case-sensitive, so "Alice" falls to the default record; a null name also
             // takes the default branch.
             switch (name)
@@ -29,8 +42,8 @@ namespace StudentServiceLib
                         s.Year = 3;
                         return s;
                     }
-                // Any other name, including empty or null, gets a BE record echoing the given name
-                // back.
+                // Any other name not saved, including empty or null, gets a BE record echoing the given
+                // name back.
                 default:
                     {
                         Student s = new Student();
@@ -42,10 +55,11 @@ namespace StudentServiceLib
             }
         }
         /// <summary>
-        /// The body is empty, so nothing persists between calls.
+        /// Keeps the student by its name until the server stops.
         /// </summary>
         public void SaveStudent(Student student)
         {
+            saved[student.Name] = student;
         }
     }
    
